@@ -45,6 +45,13 @@ namespace Nextended.Core.CodeGen
     }
 
     /// <summary>
+    /// Settings and members of one named view of a DTO, returned to the View callback.
+    /// </summary>
+    public interface IDtoViewBuilder<T> : IDtoSettings<IDtoViewBuilder<T>>, IDtoMembers<T, IDtoViewBuilder<T>>
+    {
+    }
+
+    /// <summary>
     /// TSelf is covariant, so this member set serves any builder that returns itself.
     /// </summary>
     public interface IDtoMembers<T, out TSelf>

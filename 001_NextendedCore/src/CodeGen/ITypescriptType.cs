@@ -35,4 +35,11 @@ namespace Nextended.Core.CodeGen
         ITypescriptType<T> Ignore(params Expression<Func<T, object>>[] members);
         ITypescriptProperty Property<TProperty>(Expression<Func<T, TProperty>> member);
     }
+
+    /// <summary>
+    /// Name-based builder for a type addressed by its name.
+    /// </summary>
+    public interface ITypescriptTypeBuilder : ITypescriptTypeSettings<ITypescriptTypeBuilder>
+    {
+    }
 }

@@ -27,4 +27,40 @@ namespace Nextended.Core.Enums
         CamelCase,
         AsIs,
     }
+
+    public enum Modifier
+    {
+        Public,
+        Internal,
+    }
+
+    /// <summary>
+    /// Default leaves the choice to the type's setting; the generator treats every value below
+    /// ReadOnly as read-write.
+    /// </summary>
+    public enum InterfaceProperty
+    {
+        Default,
+        ReadWrite,
+        ReadOnly,
+        WriteOnly,
+    }
+
+    public enum GeneratedModelType
+    {
+        Class,
+        Struct,
+    }
+
+    public enum DtoMappingStrategy
+    {
+        ExtensionMethods,
+        ClassMapper,
+    }
+
+    public enum JsonArrayGeneration
+    {
+        List,
+        Array,
+    }
 }
