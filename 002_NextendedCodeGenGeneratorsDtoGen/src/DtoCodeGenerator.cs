@@ -253,9 +253,9 @@ public class DtoCodeGenerator
                                   : BuildDtoHelperMethod(elem, false, dtoTypeDict);
                 if (!string.IsNullOrEmpty(m))
                 {
-                    // Elements are mapped with "?." so null entries stay null; the array itself is
-                    // copied only when non-null if the property is nullable.
-                    var select = $"System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select({srcList}, x => x?.{m}()))";
+                    // Reference-type elements are mapped with "?." so null entries stay null; the
+                    // array itself is copied only when non-null if the property is nullable.
+                    var select = $"System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select({srcList}, x => x{(elem.IsValueType ? "" : "?")}.{m}()))";
                     string line = netProp.IsNullable()
                         ? $"\t\t\t{toList} = {srcList} != null ? {select} : null;"
                         : $"\t\t\t{toList} = {select};";
@@ -295,7 +295,7 @@ public class DtoCodeGenerator
                                           : BuildDtoHelperMethod(valueType, false, dtoTypeDict);
                         if (!string.IsNullOrEmpty(m))
                         {
-                            var toDictExpr = $"System.Linq.Enumerable.ToDictionary({srcDict}, kv => kv.Key, kv => kv.Value?.{m}())";
+                            var toDictExpr = $"System.Linq.Enumerable.ToDictionary({srcDict}, kv => kv.Key, kv => kv.Value{(valueType.IsValueType ? "" : "?")}.{m}())";
 
                             // Keys are copied unchanged and only values are converted; a null
                             // source dictionary yields null rather than throwing.
@@ -322,7 +322,7 @@ public class DtoCodeGenerator
                                           : BuildDtoHelperMethod(elem, false, dtoTypeDict);
                         if (!string.IsNullOrEmpty(m))
                         {
-                            var selectExpr = $"System.Linq.Enumerable.Select({srcList}, x => x?.{m}())";
+                            var selectExpr = $"System.Linq.Enumerable.Select({srcList}, x => x{(elem.IsValueType ? "" : "?")}.{m}())";
                             var toListExpr = $"System.Linq.Enumerable.ToList({selectExpr})";
 
                             // The result is always a List<T>, which the destination's declared
