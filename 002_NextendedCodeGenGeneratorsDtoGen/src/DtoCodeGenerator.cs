@@ -442,7 +442,7 @@ public class DtoCodeGenerator
 
                 // If the baseType has a DTO, call its AssignTo first (e.g., PetBase.AssignTo for Dog, DomesticAnimal, Cat)
                 if (baseType != null &&
-                    dtoTypeDict.TryGetValue(baseType.ToDisplayString(), out var baseType2))
+                    dtoTypeDict.TryGetValue(DtoGenerationSymbols.NormalizeForLookup(baseType).ToDisplayString(), out var baseType2))
                 {
                     var baseClassAttr = baseType2.ClassCfg(_symbols);
                     if (baseClassAttr != null)
@@ -496,7 +496,7 @@ public class DtoCodeGenerator
 
                 // If the baseType has a DTO, call its AssignTo first
                 if (baseType != null &&
-                    dtoTypeDict.TryGetValue(baseType.ToDisplayString(), out var baseType3))
+                    dtoTypeDict.TryGetValue(DtoGenerationSymbols.NormalizeForLookup(baseType).ToDisplayString(), out var baseType3))
                 {
                     var baseClassAttr = baseType3.ClassCfg(_symbols);
                     if (baseClassAttr != null)
@@ -835,18 +835,13 @@ public class DtoCodeGenerator
                 continue;
 
             var cfg = netProp.PropertyCfg(_symbols);
-            // Looks up by exact display name first and falls back to the normalized form, which
-            // covers nullable or otherwise wrapped DTO types.
-            var targetIf = dtoTypeDict.ContainsKey(netPropType.ToDisplayString())
-                                    ? dtoTypeDict[netPropType.ToDisplayString()]
-                                    : dtoTypeDict[DtoGenerationSymbols.NormalizeForLookup(netPropType).ToDisplayString()];
-            var targetCfg = targetIf.ClassCfg(_symbols);
 
             var access = DtoGenerationSymbols.ResolveInterfaceAccess(netProp, classAttr, _symbols);
 
             var netPropTypeName = DtoGenerationSymbols.GetDtoPropertyType(netProp, dtoTypeDict,_symbols );
-            var nestedIfName = DtoGenerationSymbols.GetDtoClassName(targetIf, targetCfg, true);
-            var parentIfNamespace = ifName;  // Use the already-substituted interface name
+            // The type that the interface declares, with its type arguments
+            var nestedIfName = DtoGenerationSymbols.TrimNullableSuffix(DtoGenerationSymbols.GetDtoPropertyType(netProp, dtoTypeDict, _symbols, true));
+            var parentIfNamespace = ifName + genericParams;  // The interface as the class implements it
             var propName = DtoGenerationSymbols.GetDtoPropertyName(netProp, cfg);
             var propNamespace = _symbols.GetNamespaceForProperty(netProp, dtoTypeDict);
 
