@@ -11,8 +11,8 @@ namespace Nextended.CodeGen.Helper;
 public static class StringBuilderExtensions
 {
     /// <summary>
-    /// The header starts with a comment, not a preprocessor line, so a using directive may be
-    /// put in front of it on the same line.
+    /// Marks the file as generated, and enables nullable annotations so the generated "?" types
+    /// compile without warnings whatever the consumer's Nullable setting.
     /// </summary>
     public static StringBuilder AppendFileHeaderIf(this StringBuilder sb, bool condition, string? fileName = null)
     {
