@@ -193,9 +193,9 @@ public class DtoCodeGenerator
         var mapWithClassMapper = gen?.MapWithClassMapper ?? false;
 
         // Going to the DTO needs only a public getter on the source; coming back needs only a
-        // public setter. The other accessor on the DTO side is always public.
+        // public setter that is not init-only. The other accessor on the DTO side is always public.
         bool getOk = reverse || netProp.GetMethod is { DeclaredAccessibility: Accessibility.Public };
-        bool setOk = !reverse || netProp.SetMethod is { DeclaredAccessibility: Accessibility.Public };
+        bool setOk = !reverse || netProp.SetMethod is { DeclaredAccessibility: Accessibility.Public, IsInitOnly: false };
         // A skipped property becomes a comment line in the generated method, so the generated code
         // still compiles.
         if (!getOk) return ($"\t\t\t// skipped '{netName}': source not publicly readable", false);
@@ -945,9 +945,9 @@ public class DtoCodeGenerator
     {
         var normalized = Normalize(type);
         var key = normalized.ToDisplayString();
-        // Returns null for types that are not registered DTO sources; callers treat that as "no
-        // helper" and fall back.
-        if (!dtoTypeDict.TryGetValue(key, out var dtoSource))
+        // Returns null for types that are not registered DTO sources, and for generic ones, whose
+        // helper keeps the type arguments unmapped; callers treat that as "no helper" and fall back.
+        if (normalized is INamedTypeSymbol { IsGenericType: true } || !dtoTypeDict.TryGetValue(key, out var dtoSource))
             return null;
 
         var cfg = dtoSource.ClassCfg(_symbols);

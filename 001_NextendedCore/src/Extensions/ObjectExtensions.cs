@@ -15,7 +15,8 @@ namespace Nextended.Core.Extensions
         /// Returns a new T built from the source: same-named readable and writable properties are
         /// copied, nested objects, lists, arrays and dictionaries are mapped element by element,
         /// enums by value, and simple values are taken as they are. An interface collection target
-        /// gets a List&lt;T&gt;, a dictionary interface a Dictionary.
+        /// gets a List&lt;T&gt;, a dictionary interface a Dictionary; another collection is filled
+        /// through its ICollection&lt;T&gt;.Add.
         /// </summary>
         public static T MapTo<T>(this object source) => (T)Map(source, typeof(T))!;
 
@@ -50,9 +51,10 @@ namespace Nextended.Core.Extensions
                 }
                 if (target.IsAssignableFrom(list.GetType()))
                     return list;
-                var collection = (IList)Activator.CreateInstance(target);
+                var collection = Activator.CreateInstance(target);
+                var add = typeof(ICollection<>).MakeGenericType(element).GetMethod("Add");
                 foreach (var item in list)
-                    collection.Add(item);
+                    add.Invoke(collection, new[] { item });
                 return collection;
             }
 
