@@ -197,15 +197,15 @@ public class DtoGenerationSymbols
         type.ContainingNamespace?.ToDisplayString() == "System.Collections.Generic" && names.Contains(type.Name);
 
     /// <summary>
-    /// Writes a type with DTO sources substituted. A DTO whose namespace differs from ns is
-    /// qualified, except at the top when bareTop is set.
+    /// Writes a type with DTO sources substituted; a tuple is written as declared. A DTO whose
+    /// namespace differs from ns is qualified, except at the top when bareTop is set.
     /// </summary>
     private static string WriteType(ITypeSymbol type, Dictionary<string, INamedTypeSymbol> dtoTypeDict, DtoGenerationSymbols symbols, string ns, bool bareTop, bool asInterface)
     {
         var annotation = type.IsReferenceType && type.NullableAnnotation == NullableAnnotation.Annotated ? "?" : "";
         if (type is IArrayTypeSymbol array)
             return WriteType(array.ElementType, dtoTypeDict, symbols, ns, false, false) + "[]" + annotation;
-        if (type is not INamedTypeSymbol named)
+        if (type is not INamedTypeSymbol named || named.IsTupleType)
             return type.ToDisplayString();
         if (named.OriginalDefinition.SpecialType == SpecialType.System_Nullable_T)
             return WriteType(named.TypeArguments[0], dtoTypeDict, symbols, ns, bareTop, asInterface) + "?";

@@ -14,9 +14,9 @@ namespace Nextended.Core.Extensions
         /// <summary>
         /// Returns a new T built from the source: same-named readable and writable properties are
         /// copied, nested objects, lists, arrays and dictionaries are mapped element by element,
-        /// enums by value, and simple values are taken as they are. An interface collection target
-        /// gets a List&lt;T&gt;, a dictionary interface a Dictionary; another collection is filled
-        /// through its ICollection&lt;T&gt;.Add.
+        /// enums by value, and simple values and values for an object target are taken as they
+        /// are. An interface collection target gets a List&lt;T&gt;, a dictionary interface a
+        /// Dictionary; another collection is filled through its ICollection&lt;T&gt;.Add.
         /// </summary>
         public static T MapTo<T>(this object source) => (T)Map(source, typeof(T))!;
 
@@ -27,7 +27,7 @@ namespace Nextended.Core.Extensions
             target = Nullable.GetUnderlyingType(target) ?? target;
             if (target.IsEnum)
                 return Enum.ToObject(target, Convert.ToInt64(value));
-            if (value is string || value.GetType().IsValueType)
+            if (value is string || value.GetType().IsValueType || target == typeof(object))
                 return value;
 
             if (value is IDictionary dictionary && (GenericArguments(target, typeof(IDictionary<,>)) ?? GenericArguments(target, typeof(IReadOnlyDictionary<,>))) is { } keyValue)
