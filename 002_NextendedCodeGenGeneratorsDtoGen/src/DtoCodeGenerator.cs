@@ -45,7 +45,7 @@ public class DtoCodeGenerator
             t => t
         );
 
-        var fileName = $"{ns}.{DtoGenerationSymbols.GetDtoClassName(type, autoGenAttr)}.g.cs";
+        var fileName = $"{ns}.{DtoGenerationSymbols.GetDtoClassName(type, autoGenAttr)}{(type.IsGenericType ? "`" + type.Arity : "")}.g.cs";
 
         // Use _symbols.GetUsings to get properly processed using statements
         var usings = _symbols.GetUsings(type, dtoTypeDict, autoGenAttr, _config);
