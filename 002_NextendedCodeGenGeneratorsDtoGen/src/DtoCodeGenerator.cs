@@ -478,8 +478,8 @@ public class DtoCodeGenerator
 
                 {
                     var dtoName = DtoGenerationSymbols.GetDtoPropertyName(netProp, netProp.PropertyCfg(_symbols));
-                    // Properties of bases without a DTO are copied here too, as the DTO carries
-                    // them.
+                    // The set holds every name of the deep list, so properties of bases without a
+                    // DTO, which the DTO carries, are copied here too.
                     if (!propNamesHashSet.Contains(dtoName))
                         continue;
 
