@@ -207,17 +207,17 @@ public class DtoCodeGenerator
         {
             var method = !reverse ? BuildDtoHelperMethod(netType, true, dtoTypeDict)
                                   : BuildDtoHelperMethod(netType, false, dtoTypeDict);
-            string line1 = netProp.IsNullable()
+            string line = netProp.IsNullable()
                 ? $"\t\t\tresult.{toName} = src.{fromName}?.{method}();"
                 : $"\t\t\tresult.{toName} = src.{fromName}.{method}();";
-            return (line1, false);
+            return (line, false);
         }
 
         // Generic and array types are excluded here so they fall through to the collection
         // handling below, even when the lookup treats them as DTO types.
         var isDtoObject =
             DtoGenerationSymbols.IsDtoType(netType, dtoTypeDict) &&
-            (netType is not INamedTypeSymbol nt2 || !nt2.IsGenericType) &&
+            (netType is not INamedTypeSymbol namedType || !namedType.IsGenericType) &&
             netType is not IArrayTypeSymbol;
 
         if (isDtoObject)
@@ -242,9 +242,9 @@ public class DtoCodeGenerator
         }
 
         // Arrays: map elements via the helper methods, otherwise deep-map
-        if (netType is IArrayTypeSymbol ata)
+        if (netType is IArrayTypeSymbol arrayType)
         {
-            var elem = ata.ElementType;
+            var elem = arrayType.ElementType;
             var srcList = $"src.{fromName}";
             var toList = $"result.{toName}";
 
@@ -269,10 +269,10 @@ public class DtoCodeGenerator
         // ------------------------ Generic type handling ------------------------
         if (netType is INamedTypeSymbol nt && nt.IsGenericType)
         {
-            var defOpt = nt.ConstructedFrom;
+            var definition = nt.ConstructedFrom;
             // Nullable<T> of a type that needs no mapping can be assigned directly
             if (!mapWithClassMapper &&
-                defOpt?.SpecialType == SpecialType.System_Nullable_T &&
+                definition.SpecialType == SpecialType.System_Nullable_T &&
                 nt.TypeArguments.Length == 1)
             {
                 var elem = nt.TypeArguments[0];
@@ -347,7 +347,7 @@ public class DtoCodeGenerator
 
 
 
-    #region AbstractType
+    #region MappingExtensions
     public GeneratedFile? GenerateMappingExtensions(
         List<INamedTypeSymbol> types)
     {
@@ -363,17 +363,17 @@ public class DtoCodeGenerator
         types = types.OrderBy(s => s.Name).ToList();
 
         // whether we should emit To/ToSource for abstract types
-        var generateToMethodsForAbstract = _config?.GenerateToMethodsForAbstract ?? false;
+        var generateToMethodsForAbstract = _config.GenerateToMethodsForAbstract;
         // Factory overloads for abstract types are on unless the config turns them off, because an
         // abstract source cannot be created with new.
-        var generateFactoryOverloads = _config?.GenerateFactoryOverloadsForAbstract ?? true;     // default = true
-        var alwaysGenerateFactoryOverloads = _config?.AlwaysGenerateFactoryOverloads ?? false; // default = false
+        var generateFactoryOverloads = _config.GenerateFactoryOverloadsForAbstract;     // default = true
+        var alwaysGenerateFactoryOverloads = _config.AlwaysGenerateFactoryOverloads; // default = false
 
         var generationNamespace = Namespace();
 
         var sb = new StringBuilder();
 
-        using (new ClassScope(sb, _config?.CreateFileHeaders ?? true, "MappingExtensions", generationNamespace))
+        using (new ClassScope(sb, _config.CreateFileHeaders, "MappingExtensions", generationNamespace))
         {
             var dtoTypeDict = types.ToDictionary(
                 t => t.ToDisplayString(),
@@ -444,9 +444,9 @@ public class DtoCodeGenerator
 
                 // If the baseType has a DTO, call its AssignTo first (e.g., PetBase.AssignTo for Dog, DomesticAnimal, Cat)
                 if (baseType != null &&
-                    dtoTypeDict.TryGetValue(DtoGenerationSymbols.NormalizeForLookup(baseType).ToDisplayString(), out var baseType2))
+                    dtoTypeDict.TryGetValue(DtoGenerationSymbols.NormalizeForLookup(baseType).ToDisplayString(), out var baseSourceToDto))
                 {
-                    var baseClassAttr = baseType2.ClassCfg(_symbols);
+                    var baseClassAttr = baseSourceToDto.ClassCfg(_symbols);
                     if (baseClassAttr != null)
                     {
                         var baseDtoClassName = (string.IsNullOrWhiteSpace(baseClassAttr.Namespace) ? "" : baseClassAttr.Namespace + ".") + DtoGenerationSymbols.GetDtoClassName(baseType, baseClassAttr);
@@ -496,9 +496,9 @@ public class DtoCodeGenerator
 
                 // If the baseType has a DTO, call its AssignTo first
                 if (baseType != null &&
-                    dtoTypeDict.TryGetValue(DtoGenerationSymbols.NormalizeForLookup(baseType).ToDisplayString(), out var baseType3))
+                    dtoTypeDict.TryGetValue(DtoGenerationSymbols.NormalizeForLookup(baseType).ToDisplayString(), out var baseSourceToSource))
                 {
-                    var baseClassAttr = baseType3.ClassCfg(_symbols);
+                    var baseClassAttr = baseSourceToSource.ClassCfg(_symbols);
                     if (baseClassAttr != null)
                     {
                         var baseDtoClassName = (string.IsNullOrWhiteSpace(baseClassAttr.Namespace) ? "" : baseClassAttr.Namespace + ".") + DtoGenerationSymbols.GetDtoClassName(baseType, baseClassAttr);
@@ -550,7 +550,7 @@ public class DtoCodeGenerator
                     // reference types.
                     sb.AppendLine("\t\t\tif (src == null) return null;");
                     sb.AppendLine($"\t\t\tvar result = new {dtoQualified}{genericTypeParams}();");
-                    sb.AppendLine("\t\t\tsrc.AssignTo{genericParams}(result);".Replace("{genericParams}", string.IsNullOrEmpty(genericTypeParams) ? "" : genericTypeParams));
+                    sb.AppendLine($"\t\t\tsrc.AssignTo{genericTypeParams}(result);");
                     sb.AppendLine("\t\t\treturn result;");
                     sb.AppendLine("\t\t}");
                 }
@@ -564,7 +564,7 @@ public class DtoCodeGenerator
                     sb.AppendLine("\t\t{");
                     sb.AppendLine("\t\t\tif (src == null) return null;");
                     sb.AppendLine($"\t\t\tvar result = new {sourceFullName}();");
-                    sb.AppendLine("\t\t\tsrc.AssignTo{genericParams}(result);".Replace("{genericParams}", string.IsNullOrEmpty(genericTypeParams) ? "" : genericTypeParams));
+                    sb.AppendLine($"\t\t\tsrc.AssignTo{genericTypeParams}(result);");
                     sb.AppendLine("\t\t\treturn result;");
                     sb.AppendLine("\t\t}");
                 }
@@ -588,7 +588,7 @@ public class DtoCodeGenerator
                     // throwing.
                     sb.AppendLine("\t\t\tvar result = factory != null ? factory() : null;");
                     sb.AppendLine("\t\t\tif (result == null) return null;");
-                    sb.AppendLine("\t\t\tsrc.AssignTo{genericParams}(result);".Replace("{genericParams}", string.IsNullOrEmpty(genericTypeParams) ? "" : genericTypeParams));
+                    sb.AppendLine($"\t\t\tsrc.AssignTo{genericTypeParams}(result);");
                     sb.AppendLine("\t\t\treturn result;");
                     sb.AppendLine("\t\t}");
 
@@ -600,7 +600,7 @@ public class DtoCodeGenerator
                     sb.AppendLine("\t\t\tif (src == null) return null;");
                     sb.AppendLine("\t\t\tvar result = factory != null ? factory() : null;");
                     sb.AppendLine("\t\t\tif (result == null) return null;");
-                    sb.AppendLine("\t\t\tsrc.AssignTo{genericParams}(result);".Replace("{genericParams}", string.IsNullOrEmpty(genericTypeParams) ? "" : genericTypeParams));
+                    sb.AppendLine($"\t\t\tsrc.AssignTo{genericTypeParams}(result);");
                     sb.AppendLine("\t\t\treturn result;");
                     sb.AppendLine("\t\t}");
                 }
@@ -621,7 +621,7 @@ public class DtoCodeGenerator
             "MappingExtensions.g.cs",
             generationNamespace,
             sb.ToString(),
-            _config?.MappingOutputPath ?? _config?.OutputPath);
+            _config.MappingOutputPath ?? _config.OutputPath);
     }
 
     #endregion
@@ -709,7 +709,7 @@ public class DtoCodeGenerator
             sb.AppendLine($"\t/// <summary>{ifName} - GENERATED FROM <see cref=\"T:{type.ToDisplayString()}\"/></summary>");
 
         // Manual attribute insertion for interface support
-        sb.AppendAttributesIf(type, classAttr?.KeepAttributesOnGeneratedInterface ?? false, 1);
+        sb.AppendAttributesIf(type, classAttr.KeepAttributesOnGeneratedInterface, 1);
 
         sb.AppendLineIf("\t[ComVisible(true)]", comVis);
         // The interface is keyed by the class name, not the interface name, so it shares one GUID
@@ -737,7 +737,7 @@ public class DtoCodeGenerator
             var dtoName = DtoGenerationSymbols.GetDtoPropertyName(netProp, propCfg);
 
             // Manual attribute insertion for property interface support
-            sb.AppendAttributesIf(netProp, propCfg?.KeepAttributesOnGeneratedInterface ?? classAttr?.KeepPropertyAttributesOnGeneratedInterface ?? false, 2);
+            sb.AppendAttributesIf(netProp, propCfg?.KeepAttributesOnGeneratedInterface ?? classAttr.KeepPropertyAttributesOnGeneratedInterface, 2);
 
             sb.AppendLineIf(propCfg?.PreInterfaceString, !string.IsNullOrEmpty(propCfg?.PreInterfaceString));
 
@@ -768,7 +768,7 @@ public class DtoCodeGenerator
         // ── Base class (DTO variant) ──────────────────────────────────────────
         var baseClassString =
               _symbols.GetBaseTypeString(type, [], dtoTypeDict, false)
-                      ?.Replace(":", "");
+                      .Replace(":", "");
         // Falls back to the configured base type and writes it back onto the attribute, so a later
         // use of this attribute sees the same value.
         if (string.IsNullOrWhiteSpace(baseClassString))
@@ -791,7 +791,7 @@ public class DtoCodeGenerator
             sb.AppendLine($"\t[Guid({GetGuid(className).GuidReference})]");
 
         // Manual attribute insertion for class support
-        sb.AppendAttributesIf(type, classAttr?.KeepAttributesOnGeneratedClass ?? false, 1);
+        sb.AppendAttributesIf(type, classAttr.KeepAttributesOnGeneratedClass, 1);
 
         sb.AppendLineIf(classAttr.PreClassString,
             !string.IsNullOrEmpty(classAttr.PreClassString));
@@ -840,12 +840,12 @@ public class DtoCodeGenerator
             var netPropTypeName = DtoGenerationSymbols.GetDtoPropertyType(netProp, dtoTypeDict,_symbols );
             // The type that the interface declares, with its type arguments
             var nestedIfName = DtoGenerationSymbols.TrimNullableSuffix(DtoGenerationSymbols.GetDtoPropertyType(netProp, dtoTypeDict, _symbols, true));
-            var parentIfNamespace = ifName + genericParams;  // The interface as the class implements it
+            var parentIfName = ifName + genericParams;  // The interface as the class implements it
             var propName = DtoGenerationSymbols.GetDtoPropertyName(netProp, cfg);
             var propNamespace = _symbols.GetNamespaceForProperty(netProp, dtoTypeDict);
 
             // Manual attribute insertion for explicit interface class support
-            sb.AppendAttributesIf(netProp, cfg?.KeepAttributesOnGeneratedClass ?? classAttr?.KeepPropertyAttributesOnGeneratedClass ?? false, 2);
+            sb.AppendAttributesIf(netProp, cfg?.KeepAttributesOnGeneratedClass ?? classAttr.KeepPropertyAttributesOnGeneratedClass, 2);
             sb.AppendLineIf(cfg?.PreClassString, !string.IsNullOrEmpty(cfg?.PreClassString));
 
             // Strip '?' from the property type for the cast target
@@ -857,15 +857,15 @@ public class DtoCodeGenerator
             if (access < InterfaceProperty.ReadOnly)
             {
                 // Use full interface name to avoid ambiguity with parent interface properties
-                sb.AppendLine($"\t\t{propNamespace}{nestedIfName} {parentIfNamespace}.{propName} {{ get => {propName}; set => {propName} = ({propNamespace}{castTargetType})value; }}");
+                sb.AppendLine($"\t\t{propNamespace}{nestedIfName} {parentIfName}.{propName} {{ get => {propName}; set => {propName} = ({propNamespace}{castTargetType})value; }}");
             }
             else if (access is InterfaceProperty.ReadOnly)
             {
-                sb.AppendLine($"\t\t{propNamespace}{nestedIfName} {parentIfNamespace}.{propName} {{ get => {propName}; }}");
+                sb.AppendLine($"\t\t{propNamespace}{nestedIfName} {parentIfName}.{propName} {{ get => {propName}; }}");
             }
             else if (access is InterfaceProperty.WriteOnly)
             {
-                sb.AppendLine($"\t\t{propNamespace}{nestedIfName} {parentIfNamespace}.{propName} {{ set => {propName} = ({propNamespace}{castTargetType})value; }}");
+                sb.AppendLine($"\t\t{propNamespace}{nestedIfName} {parentIfName}.{propName} {{ set => {propName} = ({propNamespace}{castTargetType})value; }}");
             }
         }
 
@@ -920,8 +920,6 @@ public class DtoCodeGenerator
         return _symbols.Namespace(type);
     }
 
-    internal static ITypeSymbol Normalize(ITypeSymbol t) => DtoGenerationSymbols.NormalizeForLookup(t);
-
     private (string Line, bool UsedDeepMapping) GenerateDeepMapping(
         string dst,
         string src,
@@ -944,7 +942,7 @@ public class DtoCodeGenerator
         bool toDto,
         Dictionary<string, INamedTypeSymbol> dtoTypeDict)
     {
-        var normalized = Normalize(type);
+        var normalized = DtoGenerationSymbols.NormalizeForLookup(type);
         var key = normalized.ToDisplayString();
         // Returns null for types that are not registered DTO sources, and for generic ones, whose
         // helper keeps the type arguments unmapped; callers treat that as "no helper" and fall back.
